@@ -1,0 +1,163 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class glowStick : MonoBehaviour
+{
+	private GameObject presentObject;
+
+	public int presentObjectNum;
+
+	public int presentBlinkNum;
+
+	private Animator anim;
+
+	public GameObject blue;
+
+	public GameObject green;
+
+	public GameObject purple;
+
+	public GameObject red;
+
+	public GameObject white;
+
+	public GameObject yellow;
+
+	public glowStick()
+	{
+	}
+
+	public virtual void Start()
+	{
+		Time.timeScale = 1f;
+		presentObjectNum = 1;
+		presentBlinkNum = 1;
+		InitGlowStick();
+		yellow.SetActive(true);
+		presentObject = yellow;
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void InitGlowStick()
+	{
+		blue.SetActive(false);
+		green.SetActive(false);
+		purple.SetActive(false);
+		red.SetActive(false);
+		white.SetActive(false);
+		yellow.SetActive(false);
+	}
+
+	public virtual void SetPresentObject()
+	{
+		Debug.Log(RuntimeServices.op_Addition("///////////////// presentObjectNum = ", (object)presentObjectNum));
+		int num = presentObjectNum;
+		if (num == 1)
+		{
+			Debug.Log(">>>>>>>>>>>>> 1");
+			InitGlowStick();
+			yellow.SetActive(true);
+			anim = (Animator)yellow.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+			presentObject = yellow;
+		}
+		else if (num == 2)
+		{
+			Debug.Log(">>>>>>>>>>>>> 2");
+			InitGlowStick();
+			red.SetActive(true);
+			anim = (Animator)red.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+			presentObject = red;
+		}
+		else if (num == 3)
+		{
+			Debug.Log(">>>>>>>>>>>>> 3");
+			InitGlowStick();
+			green.SetActive(true);
+			anim = (Animator)green.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+			presentObject = green;
+		}
+		else if (num == 4)
+		{
+			Debug.Log(">>>>>>>>>>>>> 4");
+			InitGlowStick();
+			blue.SetActive(true);
+			anim = (Animator)blue.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+			presentObject = blue;
+		}
+		else if (num == 5)
+		{
+			Debug.Log(">>>>>>>>>>>>> 5");
+			InitGlowStick();
+			purple.SetActive(true);
+			anim = (Animator)purple.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+			presentObject = purple;
+		}
+		else if (num == 6)
+		{
+			Debug.Log(">>>>>>>>>>>>> 6");
+			InitGlowStick();
+			white.SetActive(true);
+			anim = (Animator)white.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+			presentObject = white;
+		}
+	}
+
+	public virtual void SetPresentObjectWithBlink()
+	{
+		int num = presentObjectNum;
+		if (num == 1)
+		{
+			Debug.Log("-------------1--");
+			anim = (Animator)yellow.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+		}
+		else if (num == 2)
+		{
+			Debug.Log("--------------2-");
+			anim = (Animator)red.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+		}
+		else if (num == 3)
+		{
+			Debug.Log("--------------3-");
+			anim = (Animator)green.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+		}
+		else if (num == 4)
+		{
+			anim = (Animator)blue.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+		}
+		else if (num == 5)
+		{
+			anim = (Animator)purple.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+		}
+		else if (num == 6)
+		{
+			anim = (Animator)white.GetComponent(typeof(Animator));
+			anim.Play(GetAnimName());
+		}
+	}
+
+	public virtual string GetAnimName()
+	{
+		int num = presentBlinkNum;
+		return num == 1 ? "blink1" : num == 2 ? "blink2" : num == 3 ? "blink3" : num == 4 ? "blink4" : num == 5 ? "blink5" : (string)null;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,76 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class uiController : MonoBehaviour
+{
+	public GameObject uiObject1;
+
+	public GameObject uiObject2;
+
+	public GameObject uiObject3;
+
+	public GameObject uiToggleMenu;
+
+	private float uiTimer;
+
+	public bool isVisible;
+
+	private int uiLimitTime;
+
+	public uiController()
+	{
+	}
+
+	public virtual void Start()
+	{
+		uiLimitTime = 3;
+		DisplayOnMenu();
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void FixedUpdate()
+	{
+		uiTimer += Time.fixedDeltaTime;
+		if (uiTimer >= (float)uiLimitTime)
+		{
+			DisplayOffMenu();
+		}
+	}
+
+	public virtual void DisplayOnMenu()
+	{
+		uiObject1.SetActive(true);
+		uiObject2.SetActive(true);
+		uiObject3.SetActive(true);
+		uiToggleMenu.SetActive(false);
+		uiTimer = 0f;
+		isVisible = true;
+	}
+
+	public virtual void DisplayOffMenu()
+	{
+		uiObject1.SetActive(false);
+		uiObject2.SetActive(false);
+		uiObject3.SetActive(false);
+		uiToggleMenu.SetActive(true);
+		uiTimer = 0f;
+		isVisible = false;
+	}
+
+	public virtual void IncreaseUITimer()
+	{
+		uiTimer -= 5f;
+		if (!(uiTimer > 0f))
+		{
+			uiTimer = 0f;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
