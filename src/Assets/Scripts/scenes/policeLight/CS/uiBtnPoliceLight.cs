@@ -17,7 +17,7 @@ public class uiBtnPoliceLight : MonoBehaviour
 	public virtual void Start()
 	{
 		ads = GameObject.Find("_ads");
-		this.policeLight = (policeLight)GetComponent("police");
+		this.policeLight = (policeLight)GetComponent("policeLight");
 		this.uiControllerPolice = (uiControllerPolice)GetComponent("uiControllerPolice");
 	}
 
