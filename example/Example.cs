@@ -58,7 +58,7 @@ public static class Player
 			Component script = scripts.AddComponent(type);
 			foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Where(f => f.FieldType == typeof(GameObject)))
 			{
-				field.SetValue(script, GameObject.Find(field.Name) ?? Placeholder(field.Name));
+				field.SetValue(script, Placeholder(field.Name));
 			}
 		}
 		if (lights.TryGetValue(scene, out string light))

@@ -1,6 +1,7 @@
 // Stand-in for Unity's player and its static services (the engine is not here): the screen, the time, the log,
 // the input of the current frame, level loading and quitting, and the frame loop that runs the scripts.
 using System;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -99,12 +100,9 @@ namespace UnityEngine
 			SendToAll("FixedUpdate");
 			press?.Invoke();
 			SendToAll("Update");
-			foreach (GameObject gameObject in GameObject.scene.ToArray())
+			foreach (MonoBehaviour behaviour in GameObject.scene.SelectMany(o => o.components).OfType<MonoBehaviour>().ToArray())
 			{
-				foreach (Component component in gameObject.components)
-				{
-					(component as MonoBehaviour)?.ResumeCoroutines();
-				}
+				behaviour.ResumeCoroutines();
 			}
 			Input.keyDown = null;
 			Input.mouseButtonDown = null;
