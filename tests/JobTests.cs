@@ -124,8 +124,15 @@ public class JobTests
 		Assert.DoesNotContain(Shown("wait 0.02"), o => o.StartsWith("color"));
 		foreach (string color in new[] { "color2", "color3", "color4", "color1" })
 		{
-			Assert.Contains(color, Shown("ChangeColor", "touch"));
+			Assert.Contains(color + "(a=0.92)", Shown("ChangeColor", "touch"));
 		}
+		string[] held = null;
+		for (int frame = 0; frame < 6; frame++)
+		{
+			Input.touches = new[] { new Touch { phase = frame == 0 ? TouchPhase.Began : TouchPhase.Stationary } };
+			held = Shown("wait 0.02");
+		}
+		Assert.Contains("color1(a=0.60)", held);
 	}
 
 	[Fact]

@@ -47,7 +47,7 @@ public class tapMode : MonoBehaviour
 				SetBeat();
 			}
 		}
-		else if (Input.GetTouch(0).phase != TouchPhase.Began)
+		else if (Input.GetTouch(0).phase == TouchPhase.Began)
 		{
 			SetBeat();
 		}
