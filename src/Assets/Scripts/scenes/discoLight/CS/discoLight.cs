@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -39,10 +38,7 @@ public class discoLight : MonoBehaviour
 		{
 			presentBlinkNum = 1;
 		}
-		string name = default(string);
-		object obj = RuntimeServices.op_Addition("blink", (object)presentBlinkNum);
-		name = (string)obj;
-		anim.Play(name);
+		anim.Play("blink" + presentBlinkNum);
 	}
 
 	public virtual void Main()

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -55,7 +54,7 @@ public class glowStick : MonoBehaviour
 
 	public virtual void SetPresentObject()
 	{
-		Debug.Log(RuntimeServices.op_Addition("///////////////// presentObjectNum = ", (object)presentObjectNum));
+		Debug.Log("///////////////// presentObjectNum = " + presentObjectNum);
 		int num = presentObjectNum;
 		if (num == 1)
 		{

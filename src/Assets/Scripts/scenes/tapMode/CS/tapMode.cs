@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -73,7 +72,7 @@ public class tapMode : MonoBehaviour
 	public virtual void SetColor()
 	{
 		presentColorNum++;
-		Debug.Log(RuntimeServices.op_Addition("////////////////// presnet num : ", (object)presentColorNum));
+		Debug.Log("////////////////// presnet num : " + presentColorNum);
 		if (presentColorNum >= 5)
 		{
 			presentColorNum = 1;
