@@ -56,11 +56,9 @@ public class tapMode : MonoBehaviour
 	{
 		if (isBeat)
 		{
-			float num = colorRender.color.a - 0.08f;
 			Color color = colorRender.color;
-			color.a = num;
-			Color fadedColor;
-			colorRender.color = fadedColor = color;
+			color.a -= 0.08f;
+			colorRender.color = color;
 			if (!(colorRender.color.a > 0.1f))
 			{
 				initLight();
@@ -82,58 +80,41 @@ public class tapMode : MonoBehaviour
 	public virtual void SetBeat()
 	{
 		Debug.Log("+++++++++++++++++++++++++++++++++++++++++");
-		int num = presentColorNum;
-		int num2;
-		Color tint1;
-		Color tint1Set;
-		int num3;
-		Color tint2;
-		Color tint2Set;
-		int num4;
-		Color tint3;
-		Color tint3Set;
-		int num5;
-		Color tint4;
-		Color tint4Set;
-		if (num == 1)
+		if (presentColorNum == 1)
 		{
 			Debug.Log("///////////////////// yellow");
 			colorRender = (SpriteRenderer)color1.GetComponent(typeof(SpriteRenderer));
 			color1.SetActive(true);
-			num2 = 1;
-			tint1 = colorRender.color;
-			tint1.a = num2;
-			colorRender.color = tint1Set = tint1;
+			Color color = colorRender.color;
+			color.a = 1f;
+			colorRender.color = color;
 			isBeat = true;
 		}
-		else if (num == 2)
+		else if (presentColorNum == 2)
 		{
 			colorRender = (SpriteRenderer)color2.GetComponent(typeof(SpriteRenderer));
 			color2.SetActive(true);
-			num3 = 1;
-			tint2 = colorRender.color;
-			tint2.a = num3;
-			colorRender.color = tint2Set = tint2;
+			Color color = colorRender.color;
+			color.a = 1f;
+			colorRender.color = color;
 			isBeat = true;
 		}
-		else if (num == 3)
+		else if (presentColorNum == 3)
 		{
 			colorRender = (SpriteRenderer)color3.GetComponent(typeof(SpriteRenderer));
 			color3.SetActive(true);
-			num4 = 1;
-			tint3 = colorRender.color;
-			tint3.a = num4;
-			colorRender.color = tint3Set = tint3;
+			Color color = colorRender.color;
+			color.a = 1f;
+			colorRender.color = color;
 			isBeat = true;
 		}
-		else if (num == 4)
+		else if (presentColorNum == 4)
 		{
 			colorRender = (SpriteRenderer)color4.GetComponent(typeof(SpriteRenderer));
 			color4.SetActive(true);
-			num5 = 1;
-			tint4 = colorRender.color;
-			tint4.a = num5;
-			colorRender.color = tint4Set = tint4;
+			Color color = colorRender.color;
+			color.a = 1f;
+			colorRender.color = color;
 			isBeat = true;
 		}
 	}
