@@ -55,8 +55,7 @@ public class glowStick : MonoBehaviour
 	public virtual void SetPresentObject()
 	{
 		Debug.Log("///////////////// presentObjectNum = " + presentObjectNum);
-		int num = presentObjectNum;
-		if (num == 1)
+		if (presentObjectNum == 1)
 		{
 			Debug.Log(">>>>>>>>>>>>> 1");
 			InitGlowStick();
@@ -65,7 +64,7 @@ public class glowStick : MonoBehaviour
 			anim.Play(GetAnimName());
 			presentObject = yellow;
 		}
-		else if (num == 2)
+		else if (presentObjectNum == 2)
 		{
 			Debug.Log(">>>>>>>>>>>>> 2");
 			InitGlowStick();
@@ -74,7 +73,7 @@ public class glowStick : MonoBehaviour
 			anim.Play(GetAnimName());
 			presentObject = red;
 		}
-		else if (num == 3)
+		else if (presentObjectNum == 3)
 		{
 			Debug.Log(">>>>>>>>>>>>> 3");
 			InitGlowStick();
@@ -83,7 +82,7 @@ public class glowStick : MonoBehaviour
 			anim.Play(GetAnimName());
 			presentObject = green;
 		}
-		else if (num == 4)
+		else if (presentObjectNum == 4)
 		{
 			Debug.Log(">>>>>>>>>>>>> 4");
 			InitGlowStick();
@@ -92,7 +91,7 @@ public class glowStick : MonoBehaviour
 			anim.Play(GetAnimName());
 			presentObject = blue;
 		}
-		else if (num == 5)
+		else if (presentObjectNum == 5)
 		{
 			Debug.Log(">>>>>>>>>>>>> 5");
 			InitGlowStick();
@@ -101,7 +100,7 @@ public class glowStick : MonoBehaviour
 			anim.Play(GetAnimName());
 			presentObject = purple;
 		}
-		else if (num == 6)
+		else if (presentObjectNum == 6)
 		{
 			Debug.Log(">>>>>>>>>>>>> 6");
 			InitGlowStick();
@@ -114,36 +113,35 @@ public class glowStick : MonoBehaviour
 
 	public virtual void SetPresentObjectWithBlink()
 	{
-		int num = presentObjectNum;
-		if (num == 1)
+		if (presentObjectNum == 1)
 		{
 			Debug.Log("-------------1--");
 			anim = (Animator)yellow.GetComponent(typeof(Animator));
 			anim.Play(GetAnimName());
 		}
-		else if (num == 2)
+		else if (presentObjectNum == 2)
 		{
 			Debug.Log("--------------2-");
 			anim = (Animator)red.GetComponent(typeof(Animator));
 			anim.Play(GetAnimName());
 		}
-		else if (num == 3)
+		else if (presentObjectNum == 3)
 		{
 			Debug.Log("--------------3-");
 			anim = (Animator)green.GetComponent(typeof(Animator));
 			anim.Play(GetAnimName());
 		}
-		else if (num == 4)
+		else if (presentObjectNum == 4)
 		{
 			anim = (Animator)blue.GetComponent(typeof(Animator));
 			anim.Play(GetAnimName());
 		}
-		else if (num == 5)
+		else if (presentObjectNum == 5)
 		{
 			anim = (Animator)purple.GetComponent(typeof(Animator));
 			anim.Play(GetAnimName());
 		}
-		else if (num == 6)
+		else if (presentObjectNum == 6)
 		{
 			anim = (Animator)white.GetComponent(typeof(Animator));
 			anim.Play(GetAnimName());
@@ -152,8 +150,7 @@ public class glowStick : MonoBehaviour
 
 	public virtual string GetAnimName()
 	{
-		int num = presentBlinkNum;
-		return num == 1 ? "blink1" : num == 2 ? "blink2" : num == 3 ? "blink3" : num == 4 ? "blink4" : num == 5 ? "blink5" : (string)null;
+		return presentBlinkNum == 1 ? "blink1" : presentBlinkNum == 2 ? "blink2" : presentBlinkNum == 3 ? "blink3" : presentBlinkNum == 4 ? "blink4" : presentBlinkNum == 5 ? "blink5" : null;
 	}
 
 	public virtual void Main()
