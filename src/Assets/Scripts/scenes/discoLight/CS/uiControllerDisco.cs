@@ -36,7 +36,7 @@ public class uiControllerDisco : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		uiTimer += Time.fixedDeltaTime;
-		if (uiTimer >= (float)uiLimitTime)
+		if (uiTimer >= uiLimitTime)
 		{
 			DisplayOffMenu();
 		}

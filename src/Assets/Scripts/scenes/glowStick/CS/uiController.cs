@@ -35,7 +35,7 @@ public class uiController : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		uiTimer += Time.fixedDeltaTime;
-		if (uiTimer >= (float)uiLimitTime)
+		if (uiTimer >= uiLimitTime)
 		{
 			DisplayOffMenu();
 		}

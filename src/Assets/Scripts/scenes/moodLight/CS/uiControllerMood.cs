@@ -34,7 +34,7 @@ public class uiControllerMood : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		uiTimer += Time.fixedDeltaTime;
-		if (uiTimer >= (float)uiLimitTime)
+		if (uiTimer >= uiLimitTime)
 		{
 			DisplayOffMenu();
 		}

@@ -36,7 +36,7 @@ public class uiControllerTapMode : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		uiTimer += Time.fixedDeltaTime;
-		if (uiTimer >= (float)uiLimitTime)
+		if (uiTimer >= uiLimitTime)
 		{
 			DisplayOffMenu();
 		}
