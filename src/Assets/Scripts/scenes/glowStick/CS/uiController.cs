@@ -64,7 +64,7 @@ public class uiController : MonoBehaviour
 	public virtual void IncreaseUITimer()
 	{
 		uiTimer -= 5f;
-		if (!(uiTimer > 0f))
+		if (uiTimer <= 0f)
 		{
 			uiTimer = 0f;
 		}

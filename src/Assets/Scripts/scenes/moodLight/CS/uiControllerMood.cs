@@ -59,7 +59,7 @@ public class uiControllerMood : MonoBehaviour
 	public virtual void IncreaseUITimer()
 	{
 		uiTimer -= 5f;
-		if (!(uiTimer > 0f))
+		if (uiTimer <= 0f)
 		{
 			uiTimer = 0f;
 		}

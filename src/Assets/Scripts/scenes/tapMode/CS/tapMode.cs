@@ -59,7 +59,7 @@ public class tapMode : MonoBehaviour
 			Color color = colorRender.color;
 			color.a -= 0.08f;
 			colorRender.color = color;
-			if (!(colorRender.color.a > 0.1f))
+			if (colorRender.color.a <= 0.1f)
 			{
 				initLight();
 				isBeat = false;

@@ -63,7 +63,7 @@ public class uiControllerTapMode : MonoBehaviour
 	public virtual void IncreaseUITimer()
 	{
 		uiTimer -= 5f;
-		if (!(uiTimer > 0f))
+		if (uiTimer <= 0f)
 		{
 			uiTimer = 0f;
 		}
